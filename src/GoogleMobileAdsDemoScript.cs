@@ -21,6 +21,7 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
     public static bool IwantVideoNow;
     public void RequestRewardBasedVideo()
     {
+        Advertisement.Load(zoneId);
     }
 
 

@@ -1,0 +1,17 @@
+// Replacement for the PlayerPrefsX script, which keeps arrays in PlayerPrefs: an array is kept as one
+// JSON string.
+using System.Text.Json;
+using UnityEngine;
+
+public static class PlayerPrefsX
+{
+    public static void SetStringArray(string key, string[] stringArray)
+    {
+        PlayerPrefs.SetString(key, JsonSerializer.Serialize(stringArray));
+    }
+
+    public static string[] GetStringArray(string key)
+    {
+        return PlayerPrefs.HasKey(key) ? JsonSerializer.Deserialize<string[]>(PlayerPrefs.GetString(key)) : new string[0];
+    }
+}
