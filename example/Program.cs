@@ -1,6 +1,4 @@
-// The start: a host program that plays the Unity engine's part for the game's scripts. It builds the scene,
-// then reads standard input a line at a time: "frame", "pause", "resume", "<Script> <field> [value]" to set
-// or print a public field, and "<Script> <method> [value]" to tap a public method.
+// The start: the host program that plays the Unity engine's part (see README.md).
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -194,10 +194,13 @@ public class AdsManager : MonoBehaviour
         Debug.Log("Showing Rate popup");
         // AndroidJavaClass needs the Android runtime. The using block disposes the Java reference
         // after the call.
-        using (var class01 = new AndroidJavaClass("com.bribevia.moregames.webViewClass"))
+        if (Application.platform == RuntimePlatform.Android)
         {
-            // static method call with parameters
-            class01.CallStatic("showToastMessage", message);
+            using (var class01 = new AndroidJavaClass("com.bribevia.moregames.webViewClass"))
+            {
+                // static method call with parameters
+                class01.CallStatic("showToastMessage", message);
+            }
         }
     }
 }

@@ -37,10 +37,10 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
             // once it is.
             if (Advertisement.IsReady(zoneId))
             {
-                Advertisement.Show(zoneId, Options);
                 // VideoOpened is what lets OnApplicationPause grant the reward when the app
-                // resumes.
-                VideoOpened = true;
+                // resumes, so only an ad watched to the end sets it.
+                Options.resultCallback = result => VideoOpened = result == ShowResult.Finished;
+                Advertisement.Show(zoneId, Options);
                 IwantVideoNow = false;
             }
             else

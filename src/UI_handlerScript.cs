@@ -12,7 +12,6 @@ public class UI_handlerScript : MonoBehaviour
         Instance = this;
     }
 
-    // Resets the run: the lives go back to their start.
     public void ResetAfterVidoe()
     {
         LevelManagerScript.Instance.Lives = LevelManagerScript.Instance.StartLives;

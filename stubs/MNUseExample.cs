@@ -1,5 +1,4 @@
-// Stand-in for the native popup plugin's script: no device shows a native dialog here, so a popup is
-// written to the log.
+// Stand-in for the native popup plugin's script: a popup is written to the log.
 using UnityEngine;
 
 public class MNUseExample : MonoBehaviour

@@ -1,5 +1,4 @@
-// Replacement for the PlayerPrefsX script, which keeps arrays in PlayerPrefs: an array is kept as one
-// JSON string.
+// Replacement for the PlayerPrefsX script: an array is kept in PlayerPrefs as one JSON string.
 using System.Text.Json;
 using UnityEngine;
 

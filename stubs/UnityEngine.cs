@@ -1,6 +1,5 @@
-// Stand-in for the Unity engine, which does not run here: a plain replacement with only the members that
-// the game's scripts call, so that they build and run on .NET. It draws nothing and loads no scenes; the
-// host program (example/) plays the engine's part of sending Start, Update and OnApplicationPause.
+// Stand-in for the Unity engine, which does not run here: only the members that the game's scripts call. It
+// draws nothing and loads no scenes; the host program (example/) sends Start, Update and OnApplicationPause.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -28,7 +27,6 @@ namespace UnityEngine
 
     public static class Application
     {
-        // The host may set it; this machine is a Linux player.
         public static RuntimePlatform platform = RuntimePlatform.LinuxPlayer;
     }
 
@@ -40,9 +38,7 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>
-    /// Saved values, kept in memory for the run. Each Set is logged so that a person sees what the game saves.
-    /// </summary>
+    // Kept in memory for the run; each Set is logged.
     public static class PlayerPrefs
     {
         static Dictionary<string, object> values = new Dictionary<string, object>();
@@ -120,7 +116,7 @@ namespace UnityEngine
             }
         }
 
-        // Calls the script's method of that name, public or private; a script without one is passed over.
+        // A script without the method is passed over.
         internal static void Call(MonoBehaviour target, string methodName, params object[] args)
         {
             MethodInfo method = target.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
@@ -146,9 +142,7 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>
-    /// No Java runtime is here: a static call is written to the log instead.
-    /// </summary>
+    // No Java runtime is here: a static call is written to the log instead.
     public class AndroidJavaClass : IDisposable
     {
         string className;

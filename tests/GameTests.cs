@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.Advertisements;
 using Xunit;
 
 // The scripts keep static state, as they do in the engine.
@@ -9,7 +10,7 @@ using Xunit;
 
 public class GameTests
 {
-    // As the host does: one GameObject a script, whose Awake runs as it is added.
+    // One GameObject a script, as the host builds it.
     static T Add<T>() where T : MonoBehaviour, new()
     {
         return new GameObject(typeof(T).Name).AddComponent<T>();
@@ -146,6 +147,13 @@ public class GameTests
         video.gameObject.SendMessage("OnApplicationPause", false);
         Assert.Equal(4, levels.Lives);
 
+        Advertisement.result = ShowResult.Skipped;
+        video.ShowRewardBasedVideo();
+        video.gameObject.SendMessage("Update");
+        Advertisement.result = ShowResult.Finished;
+        video.gameObject.SendMessage("OnApplicationPause", false);
+        Assert.Equal(4, levels.Lives);
+
         video.SelectedRewardVideoType = 2;
         video.ShowRewardBasedVideo();
         video.gameObject.SendMessage("Update");
@@ -176,6 +184,8 @@ public class GameTests
     [Fact]
     public void ShowToastHandsTheMessageToTheJavaToastClass()
     {
+        Application.platform = RuntimePlatform.Android;
         Assert.Contains(".showToastMessage(Well done)", Output(() => Add<AdsManager>().ShowToast("Well done")));
+        Application.platform = RuntimePlatform.LinuxPlayer;
     }
 }
