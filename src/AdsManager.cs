@@ -196,10 +196,10 @@ public class AdsManager : MonoBehaviour
         // after the call.
         if (Application.platform == RuntimePlatform.Android)
         {
-            using (var class01 = new AndroidJavaClass("com.bribevia.moregames.webViewClass"))
+            using (var webViewClass = new AndroidJavaClass("com.bribevia.moregames.webViewClass"))
             {
                 // static method call with parameters
-                class01.CallStatic("showToastMessage", message);
+                webViewClass.CallStatic("showToastMessage", message);
             }
         }
     }
