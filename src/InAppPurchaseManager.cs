@@ -19,8 +19,7 @@ public class InAppPurchaseManager : MonoBehaviour
 
         
         // Each Start overwrites the stored prices with one entry per sku, in allSkus order.
-        string[] tempW = { "1","2","3"};
-        PlayerPrefsX.SetStringArray(pricesArrayKey, tempW);
+        PlayerPrefsX.SetStringArray(pricesArrayKey, new[] { "1", "2", "3" });
 
 
         string base64EncodedPublicKey = "your public key from the Android developer portal here";
