@@ -65,7 +65,6 @@ public class NativePopUp : MonoBehaviour
     }
     public void Show_FBRewardShare()
     {
-		string message = string.Empty;
     }
     public void Share_Click()
     {
